@@ -1,0 +1,10 @@
+namespace ControlStructures
+{
+  class Program
+  {
+    static void Main(string[] args)
+    {
+      new ControlStructureDemo().CSructs();
+    }
+  }
+}
