@@ -20,7 +20,7 @@ namespace ControlStructures
       int counter = 0;
       // The condition stays true because counter starts at 0 and only grows, so the break below is
       // the only exit; it fires when counter reaches 4.
-      while (!(counter++ < 0))
+      while (counter++ >= 0)
       {
         if (counter > 3)
         {
